@@ -37,10 +37,13 @@ namespace CaiShui
             // 
             // buttons
             // 
+            this.btnUpdate.Name = "btnUpdate";
             this.btnUpdate.Text = "税法修改";
             this.btnUpdate.Click += new EventHandler(this.btnUpdate_Click);
+            this.btnLeiBie.Name = "btnLeiBie";
             this.btnLeiBie.Text = "税法分类";
             this.btnLeiBie.Click += new EventHandler(this.btnLeiBie_Click);
+            this.btnBanBen.Name = "btnBanBen";
             this.btnBanBen.Text = "设置数据库版本";
             this.btnBanBen.Click += new EventHandler(this.btnBanBen_Click);
             foreach (Button btn in new Button[] { this.btnUpdate, this.btnLeiBie, this.btnBanBen })
