@@ -35,6 +35,8 @@ namespace CaiShui
             this.btnUp = new DevComponents.DotNetBar.ButtonX();
             this.labelX1 = new DevComponents.DotNetBar.LabelX();
             this.btnClose = new DevComponents.DotNetBar.ButtonX();
+            this.btnUpdateTop = new DevComponents.DotNetBar.ButtonX();
+            this.btnClear = new DevComponents.DotNetBar.ButtonX();
             this.txtsfmOld = new DevComponents.DotNetBar.Controls.TextBoxX();
             this.btnDelete = new DevComponents.DotNetBar.ButtonX();
             this.btnUpdate = new DevComponents.DotNetBar.ButtonX();
@@ -59,6 +61,8 @@ namespace CaiShui
             this.panelEx1.Controls.Add(this.btnUp);
             this.panelEx1.Controls.Add(this.labelX1);
             this.panelEx1.Controls.Add(this.btnClose);
+            this.panelEx1.Controls.Add(this.btnUpdateTop);
+            this.panelEx1.Controls.Add(this.btnClear);
             this.panelEx1.Controls.Add(this.txtsfmOld);
             this.panelEx1.Controls.Add(this.btnDelete);
             this.panelEx1.Controls.Add(this.btnUpdate);
@@ -83,7 +87,7 @@ namespace CaiShui
             // 
             this.labelX3.BackgroundStyle.Class = "";
             this.labelX3.ForeColor = System.Drawing.Color.Red;
-            this.labelX3.Location = new System.Drawing.Point(261, 398);
+            this.labelX3.Location = new System.Drawing.Point(261, 448);
             this.labelX3.Name = "labelX3";
             this.labelX3.Size = new System.Drawing.Size(229, 18);
             this.labelX3.TabIndex = 21;
@@ -102,7 +106,7 @@ namespace CaiShui
             this.labelX2.AutoSize = true;
             this.labelX2.BackgroundStyle.Class = "";
             this.labelX2.ForeColor = System.Drawing.Color.Red;
-            this.labelX2.Location = new System.Drawing.Point(261, 374);
+            this.labelX2.Location = new System.Drawing.Point(261, 424);
             this.labelX2.Name = "labelX2";
             this.labelX2.Size = new System.Drawing.Size(254, 18);
             this.labelX2.TabIndex = 19;
@@ -183,13 +187,37 @@ namespace CaiShui
             // 
             this.btnClose.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.btnClose.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
-            this.btnClose.Location = new System.Drawing.Point(243, 307);
+            this.btnClose.Location = new System.Drawing.Point(243, 387);
             this.btnClose.Name = "btnClose";
             this.btnClose.Size = new System.Drawing.Size(98, 25);
             this.btnClose.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.btnClose.TabIndex = 11;
             this.btnClose.Text = "关    闭";
             this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
+            // 
+            // btnUpdateTop
+            // 
+            this.btnUpdateTop.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
+            this.btnUpdateTop.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
+            this.btnUpdateTop.Location = new System.Drawing.Point(243, 307);
+            this.btnUpdateTop.Name = "btnUpdateTop";
+            this.btnUpdateTop.Size = new System.Drawing.Size(98, 25);
+            this.btnUpdateTop.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.btnUpdateTop.TabIndex = 22;
+            this.btnUpdateTop.Text = "升为最高级";
+            this.btnUpdateTop.Click += new System.EventHandler(this.btnUpdateTop_Click);
+            // 
+            // btnClear
+            // 
+            this.btnClear.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
+            this.btnClear.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
+            this.btnClear.Location = new System.Drawing.Point(243, 347);
+            this.btnClear.Name = "btnClear";
+            this.btnClear.Size = new System.Drawing.Size(98, 25);
+            this.btnClear.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.btnClear.TabIndex = 23;
+            this.btnClear.Text = "清    空";
+            this.btnClear.Click += new System.EventHandler(this.btnClear_Click);
             // 
             // txtsfmOld
             // 
@@ -300,6 +328,8 @@ namespace CaiShui
         private DevComponents.DotNetBar.Controls.TextBoxX txtsfmNew;
         private DevComponents.DotNetBar.Controls.TextBoxX txtsfmOld;
         private DevComponents.DotNetBar.ButtonX btnClose;
+        private DevComponents.DotNetBar.ButtonX btnUpdateTop;
+        private DevComponents.DotNetBar.ButtonX btnClear;
         private DevComponents.DotNetBar.LabelX labelX1;
         private DevComponents.DotNetBar.ButtonX btnUp;
         private DevComponents.DotNetBar.ButtonX btnDown;
