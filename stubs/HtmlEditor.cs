@@ -16,9 +16,9 @@ namespace ZU14.OpenSource.Controls
         public HtmlEditor()
         {
             FlowLayoutPanel bar = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 30 };
-            Button link = new Button { Text = "插入链接", AutoSize = true };
+            Button link = new Button { Name = "btnLink", Text = "插入链接", AutoSize = true };
             link.Click += (s, e) => myClick?.Invoke(this, e);
-            Button pic = new Button { Text = "插入图片", AutoSize = true };
+            Button pic = new Button { Name = "btnPic", Text = "插入图片", AutoSize = true };
             pic.Click += (s, e) => InsertPicClick?.Invoke(this, e);
             bar.Controls.Add(link);
             bar.Controls.Add(pic);

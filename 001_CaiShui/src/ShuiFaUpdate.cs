@@ -150,7 +150,7 @@ namespace CaiShui
             if (sf.Update(sfModel))
             {
                 //将所选的类别插入到明细表
-                string[] strLBIDArray = strLBIDS.Split(',');
+                string[] strLBIDArray = strLBIDS.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
                 //strLBIDs的格式：22,33,42,53,62
                 sf.UpdateLeiBieMX(strLBIDArray, sfModel.ID);
                 MessageBox.Show("修改成功");

@@ -64,24 +64,38 @@ namespace CaiShui.Tests
         {
             var messages = new List<string>();
             var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            var opened = new List<Form>();
+            Exception error = null;
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 {
                     if (!f.Visible || !seen.Add(f)) continue;
+                    opened.Add(f);
                     FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                     if (text != null)
                     {
                         messages.Add((string)text.GetValue(f));
                         f.Close();
                     }
-                    else answer(f);
+                    // not inside Tick, so that the timer goes on answering the dialogs that answer opens;
+                    // a failure closes the dialogs and is thrown below
+                    else f.BeginInvoke((MethodInvoker)delegate
+                    {
+                        try { answer(f); }
+                        catch (Exception ex)
+                        {
+                            error = error ?? ex;
+                            opened.ForEach(o => o.Close());
+                        }
+                    });
                 }
             };
             timer.Start();
             try { action(); }
             finally { timer.Dispose(); }
+            if (error != null) throw new InvalidOperationException("answering a dialog failed", error);
             return messages;
         }
     }
