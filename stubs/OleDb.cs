@@ -45,7 +45,7 @@ namespace System.Data.OleDb
         public void Rollback() { Inner.Rollback(); }
     }
 
-    public class OleDbCommand : IDisposable
+    public class OleDbCommand
     {
         public OleDbCommand() { }
         public OleDbCommand(string commandText, OleDbConnection connection) { CommandText = commandText; Connection = connection; }
@@ -65,7 +65,6 @@ namespace System.Data.OleDb
 
         public int ExecuteNonQuery() { using (SqliteCommand cmd = ToSqlite()) return cmd.ExecuteNonQuery(); }
         public object ExecuteScalar() { using (SqliteCommand cmd = ToSqlite()) return cmd.ExecuteScalar(); }
-        public void Dispose() { }
     }
 
     public class OleDbDataAdapter

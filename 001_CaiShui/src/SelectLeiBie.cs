@@ -60,7 +60,7 @@ namespace CaiShui
             this.Controls.Add(this.btnCancel);
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.Name = "SelectLeiBie";
-            this.StartPosition = FormStartPosition.CenterParent;
+            this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "选择类别";
             this.Load += new EventHandler(this.SelectLeiBie_Load);
         }

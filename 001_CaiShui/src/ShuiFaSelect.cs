@@ -79,7 +79,7 @@ namespace CaiShui
             this.Controls.Add(this.btnCancel);
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.Name = "ShuiFaSelect";
-            this.StartPosition = FormStartPosition.CenterParent;
+            this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "选择税法";
             this.Load += new EventHandler(this.ShuiFaSelect_Load);
         }
