@@ -103,6 +103,11 @@ namespace CaiShui
             strLeiBieIDS = "";
             strLeiBieNames = "";
             AddChecked(tvLeiBie.Nodes);
+            if (strLeiBieIDS == "")
+            {
+                MessageBox.Show("请选择类别");
+                return;
+            }
             this.DialogResult = DialogResult.OK;
         }
     }

@@ -86,8 +86,7 @@ namespace CaiShui
             slb.ShowInTaskbar = false;
             if (slb.ShowDialog() == DialogResult.OK)
             {
-                // The picker's lists also end in a separator. An empty list makes Substring throw
-                // here.
+                // The picker's lists also end in a separator, and it never returns OK with an empty list.
                 strLBIDS = slb.strLeiBieIDS.Substring(0, slb.strLeiBieIDS.Length - 1);
                 this.txtLieBie.Text = slb.strLeiBieNames.Substring(0, slb.strLeiBieNames.Length - 1);
 

@@ -59,15 +59,20 @@ namespace CaiShui.Tests
         public void ChosenCategoriesReplaceTheBoxAndAreSaved()
         {
             string shown = null;
-            Ui.Click(form, "btnLeiBie", picker =>
+            bool openWithNoneTicked = false;
+            var messages = Ui.Click(form, "btnLeiBie", picker =>
             {
                 TreeView tree = Ui.Find<TreeView>(picker, "tvLeiBie");
                 shown = string.Join(",", tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                Ui.Find<Button>(picker, "btnOK").PerformClick();
+                openWithNoneTicked = picker.DialogResult == DialogResult.None && Box<TextBox>("txtLieBie").Text == "增值税,消费税";
                 tree.Nodes[0].Checked = true;
                 tree.Nodes[2].Checked = true;
                 Ui.Find<Button>(picker, "btnOK").PerformClick();
             });
             Assert.Equal("增值税,消费税,营业税", shown);
+            Assert.Equal(new[] { "请选择类别" }, messages);
+            Assert.True(openWithNoneTicked);
             Assert.Equal("增值税,营业税", Box<TextBox>("txtLieBie").Text);
             Assert.Equal(new[] { "修改成功" }, Ui.Click(form, "btnOK"));
             Assert.Equal("增值税,营业税", Links());
