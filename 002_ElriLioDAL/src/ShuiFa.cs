@@ -301,7 +301,7 @@ namespace ElriLio.DAL
 		{
 			
 			StringBuilder strSql=new StringBuilder();
-			strSql.Append("select ID,Title,Context,FlieID,Province,FaWenJiGuan,ReleaseDate,YouXiaoXing from ShuiFa ");
+			strSql.Append("select ID,Title,Context,FlieID,Province,FaWenJiGuan,ReleaseDate,YouXiaoXing,FileYear,FileBianHao,FileZi from ShuiFa ");
 			strSql.Append(" where ID=@ID ");
 			OleDbParameter[] parameters = {
 					new OleDbParameter("@ID", OleDbType.Integer,4)			};
@@ -324,6 +324,10 @@ namespace ElriLio.DAL
 				{
 					model.ReleaseDate=DateTime.Parse(ds.Tables[0].Rows[0]["ReleaseDate"].ToString());
 				}
+				model.YouXiaoXing=ds.Tables[0].Rows[0]["YouXiaoXing"].ToString();
+				model.FileYear=ds.Tables[0].Rows[0]["FileYear"].ToString();
+				model.FileBianHao=ds.Tables[0].Rows[0]["FileBianHao"].ToString();
+				model.FileZi=ds.Tables[0].Rows[0]["FileZi"].ToString();
 				return model;
 			}
 			else

@@ -27,12 +27,10 @@ namespace CaiShui.Tests
 
             m.Title = "消费税暂行条例";
             m.Context = "<p>改</p>";
-            m.FileYear = "2012";
-            m.FileBianHao = "7";
             m.FileZi = "财";
             Assert.True(sf.Update(m));
             DataRow row = sf.getListbyid(id.ToString()).Tables[0].Rows[0];
-            Assert.Equal("消费税暂行条例|<p>改</p>|2012|7|财", string.Join("|", row["Title"], row["ConText"], row["FileYear"], row["FileBianHao"], row["FileZi"]));
+            Assert.Equal("消费税暂行条例|<p>改</p>|有效|2011|5|财", string.Join("|", row["Title"], row["ConText"], row["YouXiaoXing"], row["FileYear"], row["FileBianHao"], row["FileZi"]));
 
             m.ID = id + 1;
             Assert.False(sf.Update(m));
