@@ -193,7 +193,7 @@ namespace CaiShui
         {
             classes bll = new classes ();
             ShuiFa bllsf = new ShuiFa();
-            if (tvShuiFaMulu.Nodes.Count == 0)
+            if (tvShuiFaMulu.Nodes.Count == 0 || tvShuiFaMulu.SelectedNode == null)
             {
                 return;
             }
@@ -232,7 +232,7 @@ namespace CaiShui
             }
             else
             {
-                if (tvShuiFaMulu.Nodes.Count == 0) return;
+                if (tvShuiFaMulu.Nodes.Count == 0 || tvShuiFaMulu.SelectedNode == null) return;
                 ElriLio.DAL.classes bll = new ElriLio.DAL.classes();
                 ElriLio.Model.classes model = new ElriLio.Model.classes();
                 model.Name = txtsfmOld.Text.Trim();
@@ -401,7 +401,7 @@ namespace CaiShui
         /// </summary>
         private void btnUpdateTop_Click(object sender, EventArgs e)
         {
-            if (tvShuiFaMulu.Nodes.Count == 0)
+            if (tvShuiFaMulu.Nodes.Count == 0 || tvShuiFaMulu.SelectedNode == null)
             {
                 return;
             }

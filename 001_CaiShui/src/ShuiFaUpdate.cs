@@ -91,6 +91,7 @@ namespace CaiShui
                 this.txtLieBie.Text = slb.strLeiBieNames.Substring(0, slb.strLeiBieNames.Length - 1);
 
             }
+            slb.Dispose();
 
         }
 
@@ -233,6 +234,7 @@ namespace CaiShui
                 // page's getValue handler reads that id.
                 range.pasteHTML("<a id = '" + fSelect.strid + "' href ='#' onclick = 'getValue(this)'>" + fSelect.strtext +"</a>");
             }
+            fSelect.Dispose();
         }
 
         private void htmlEditor1_InsertPicClick(object sender, EventArgs e)

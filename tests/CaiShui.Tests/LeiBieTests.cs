@@ -118,6 +118,11 @@ namespace CaiShui.Tests
             Type("txtsfmOld", "");
             Assert.Equal(new[] { "请输入税法名称" }, Ui.Click(form, "btnUpdate"));
             Type("txtsfmOld", "A1新");
+            Tree.SelectedNode = null;
+            Assert.Empty(Ui.Click(form, "btnUpdate"));
+            Assert.Equal("B,A(A2,A1)", Shown);
+            Select("A/A1");
+            Type("txtsfmOld", "A1新");
             Assert.Empty(Ui.Click(form, "btnUpdate"));
             Assert.Equal("B,A(A2,A1新)", Shown);
             Assert.Contains("A1新:" + a + ":2", Table());
@@ -133,6 +138,8 @@ namespace CaiShui.Tests
             Select("A/A2");
             Assert.Equal(new[] { "有税法数据属于该类别，不能删除" }, Ui.Click(form, "btnDelete"));
             Select("A/A1");
+            Assert.Empty(Ui.Click(form, "btnDelete"));
+            Tree.SelectedNode = null;
             Assert.Empty(Ui.Click(form, "btnDelete"));
             Assert.Equal("B,A(A2)", Shown);
             Assert.Equal("A:0:2,B:0:1,A2:" + a + ":1", Table());
@@ -195,6 +202,8 @@ namespace CaiShui.Tests
             Select("B");
             Assert.Equal(new[] { "已经是最高级别" }, Ui.Click(form, "btnUpdateTop"));
             Select("A/A1");
+            Assert.Empty(Ui.Click(form, "btnUpdateTop"));
+            Tree.SelectedNode = null;
             Assert.Empty(Ui.Click(form, "btnUpdateTop"));
             Assert.Equal("B,A(A2),A1", Shown);
             Assert.Contains("A1:0:2", Table());
