@@ -83,7 +83,7 @@ namespace ElriLio.DAL
             return str;
            
         }
-        //判断类别ID中是否包含水法
+        //判断类别ID中是否包含税法
         public bool getshuifabyLeibieID(int nleibieid)
         {
             StringBuilder strSql = new StringBuilder();
@@ -117,11 +117,11 @@ namespace ElriLio.DAL
         }
 
         /// <summary>
-        /// 添加水法类别与id
+        /// 添加税法类别与id
         /// </summary>
         /// <param name="leiBieIDs"></param>
-        /// <param name="shafaid"></param>
-        public void AddLeiBieMX(string[] leiBieIDs, int shafaid)
+        /// <param name="shuifaid"></param>
+        public void AddLeiBieMX(string[] leiBieIDs, int shuifaid)
         {
             string strSql = "";
             ArrayList strList = new ArrayList();
@@ -131,7 +131,7 @@ namespace ElriLio.DAL
 
                 strSql += "insert into ShuiFaLeiBieMx(";
                 strSql += "ShuiFaID,LeibieID)";
-                strSql = strSql + " values (" + shafaid + "," + int.Parse(leiBieIDs[i]) + ")";
+                strSql = strSql + " values (" + shuifaid + "," + int.Parse(leiBieIDs[i]) + ")";
                 strList.Add(strSql);
             }
             DbHelperOleDb.ExecuteSqlTran(strList);
@@ -150,19 +150,19 @@ namespace ElriLio.DAL
         }
 
         //删除类别ids
-        public void delLeiBieMx(string strshafaid)
+        public void delLeiBieMx(string strshuifaid)
         {
             string strSql = "";
-            strSql = "delete from ShuiFaLeiBieMx where ShuiFaID in (" + ToIdList(strshafaid) + ")";
+            strSql = "delete from ShuiFaLeiBieMx where ShuiFaID in (" + ToIdList(strshuifaid) + ")";
             DbHelperOleDb.ExecuteSql(strSql);
         }
 
-        //更新类别ids到水法
-        public void UpdateLeiBieMX(string[] leiBieIDs, int shafaid)
+        //更新类别ids到税法
+        public void UpdateLeiBieMX(string[] leiBieIDs, int shuifaid)
         {
             string strSql = "";
             ArrayList strList = new ArrayList();
-            strSql = "delete from ShuiFaLeiBieMx where ShuiFaID = " + shafaid;
+            strSql = "delete from ShuiFaLeiBieMx where ShuiFaID = " + shuifaid;
 
             strList.Add(strSql);
             for (int i = 0; i < leiBieIDs.Length; i++)
@@ -172,7 +172,7 @@ namespace ElriLio.DAL
 
                 strSql += "insert into ShuiFaLeiBieMx(";
                 strSql += "ShuiFaID,LeibieID)";
-                strSql = strSql + " values (" + shafaid + "," + int.Parse(leiBieIDs[i]) + ")";
+                strSql = strSql + " values (" + shuifaid + "," + int.Parse(leiBieIDs[i]) + ")";
                 strList.Add(strSql);
             }
             DbHelperOleDb.ExecuteSqlTran(strList);
@@ -354,7 +354,7 @@ namespace ElriLio.DAL
         }
 
         /// <summary>
-        /// 获得水法的数据
+        /// 获得税法的数据
         /// </summary>
         public DataSet GetShuiFaList(string strWhere)
         {
