@@ -254,7 +254,7 @@ namespace CaiShui
             this.txtFaWenID.Size = new System.Drawing.Size(50, 21);
             this.txtFaWenID.TabIndex = 23;
             this.txtFaWenID.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtFaWenYear_KeyPress);
-            this.txtFaWenID.TextChanged += new System.EventHandler(this.textBoxX2_TextChanged);
+            this.txtFaWenID.TextChanged += new System.EventHandler(this.txtFaWenID_TextChanged);
             // 
             // txtFaWenYear
             // 

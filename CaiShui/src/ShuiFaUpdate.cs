@@ -67,7 +67,7 @@ namespace CaiShui
             // getLeiBies returns IDs and names with a trailing separator, e.g. "22,33," becomes
             // "22,33". A value of length 1 is left as it is, and names of length 1 or less are not
             // shown.
-            strLBIDS = sf.getLeiBies(strID.ToString(), ref strLBNames);
+            strLBIDS = sf.getLeiBies(strID, ref strLBNames);
             if (strLBIDS.Length >1)
                 strLBIDS = strLBIDS.Substring(0, strLBIDS.Length - 1);
             if (strLBNames.Length > 1)
@@ -166,17 +166,15 @@ namespace CaiShui
         private void InitList()
         {
 
-            DataSet ds = new DataSet();
             ElriLio.DAL.YouXiaoXingSf youxiao = new ElriLio.DAL.YouXiaoXingSf();
-            ds = youxiao.GetList("");
+            DataSet ds = youxiao.GetList("");
             for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
             {
                 this.cmbYouXiaoXing.Items.Add(ds.Tables[0].Rows[i]["YxxName"]);
             }
 
-            DataSet ds1 = new DataSet();
             ElriLio.DAL.FileName wenzi = new ElriLio.DAL.FileName();
-            ds1 = wenzi.GetList("");
+            DataSet ds1 = wenzi.GetList("");
             for (int i = 0; i < ds1.Tables[0].Rows.Count; i++)
             {
                 this.cmbFileName.Items.Add(ds1.Tables[0].Rows[i]["FileName"]);
@@ -191,7 +189,7 @@ namespace CaiShui
             InitList();
         }
 
-        private void textBoxX2_TextChanged(object sender, EventArgs e)
+        private void txtFaWenID_TextChanged(object sender, EventArgs e)
         {
 
         }
